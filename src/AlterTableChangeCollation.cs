@@ -1,0 +1,68 @@
+using System;
+using System.Collections;
+using Microsoft.FSharp.Core;
+
+namespace Taltevan.SQL.Compiler
+{
+    /// <summary>
+    /// ALTER TABLE change of a column's collation.
+    /// </summary>
+    [Serializable]
+    [NoComparison]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
+    public sealed class AlterTableChangeCollation<e> : IEquatable<AlterTableChangeCollation<e>>, IStructuralEquatable
+    {
+        public AlterTableChangeCollation(Name column, Name newCollation)
+        {
+            Column = column;
+            NewCollation = newCollation;
+        }
+
+        [CompilationMapping(SourceConstructFlags.Field, 0)]
+        public Name Column { get; }
+        [CompilationMapping(SourceConstructFlags.Field, 1)]
+        public Name NewCollation { get; }
+
+        public override string ToString()
+        {
+            return ExtraTopLevelOperators.PrintFormatToString(
+                new PrintfFormat<FSharpFunc<AlterTableChangeCollation<e>, string>, Unit, string, string, AlterTableChangeCollation<e>>("%+A"))
+                .Invoke(this);
+        }
+
+        public int GetHashCode(IEqualityComparer comp)
+        {
+            // The fields are folded in last to first, as F# does for a record.
+            var hash = 0;
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer(comp, NewCollation) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer(comp, Column) + ((hash << 6) + (hash >> 2)));
+            return hash;
+        }
+
+        public sealed override int GetHashCode()
+        {
+            return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        }
+
+        public bool Equals(object obj, IEqualityComparer comp)
+        {
+            var other = obj as AlterTableChangeCollation<e>;
+            if (other == null) return false;
+            return LanguagePrimitives.GenericEqualityWithComparer(comp, Column, other.Column)
+                && LanguagePrimitives.GenericEqualityWithComparer(comp, NewCollation, other.NewCollation);
+        }
+
+        public bool Equals(AlterTableChangeCollation<e> obj)
+        {
+            if (obj == null) return false;
+            return LanguagePrimitives.GenericEqualityER(Column, obj.Column)
+                && LanguagePrimitives.GenericEqualityER(NewCollation, obj.NewCollation);
+        }
+
+        public sealed override bool Equals(object obj)
+        {
+            var other = obj as AlterTableChangeCollation<e>;
+            return other != null && Equals(other);
+        }
+    }
+}
