@@ -11,6 +11,7 @@ namespace Taltevan.SQL.Compiler
     /// step.
     /// </summary>
     [Serializable]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public abstract class AlterTableAlteration<t, e> : IEquatable<AlterTableAlteration<t, e>>, IStructuralEquatable
     {
         internal readonly int _tag;
@@ -26,36 +27,46 @@ namespace Taltevan.SQL.Compiler
         /// </summary>
         public int Tag => _tag;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         public static AlterTableAlteration<t, e> NewRenameTo(Name item) => new RenameTo(item);
         public bool IsRenameTo => Tag == 0;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
         public static AlterTableAlteration<t, e> NewAddColumn(WithSource<ColumnDef<t, e>> item) => new AddColumn(item);
         public bool IsAddColumn => Tag == 1;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
         public static AlterTableAlteration<t, e> NewAddConstraint(WithSource<TableConstraint<t, e>> item) =>
             new AddConstraint(item);
         public bool IsAddConstraint => Tag == 2;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
         public static AlterTableAlteration<t, e> NewAddDefault(Name _column, Expr<t, e> _defaultValue) =>
             new AddDefault(_column, _defaultValue);
         public bool IsAddDefault => Tag == 3;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
         public static AlterTableAlteration<t, e> NewDropColumn(Name _column) => new DropColumn(_column);
         public bool IsDropColumn => Tag == 4;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 5)]
         public static AlterTableAlteration<t, e> NewDropConstraint(Name _constr) => new DropConstraint(_constr);
         public bool IsDropConstraint => Tag == 5;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
         public static AlterTableAlteration<t, e> NewDropDefault(Name _column) => new DropDefault(_column);
         public bool IsDropDefault => Tag == 6;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
         public static AlterTableAlteration<t, e> NewChangeType(AlterTableChangeType<e> item) => new ChangeType(item);
         public bool IsChangeType => Tag == 7;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 8)]
         public static AlterTableAlteration<t, e> NewChangeNullability(AlterTableChangeNullability<e> item) =>
             new ChangeNullability(item);
         public bool IsChangeNullability => Tag == 8;
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
         public static AlterTableAlteration<t, e> NewChangeCollation(AlterTableChangeCollation<e> item) =>
             new ChangeCollation(item);
         public bool IsChangeCollation => Tag == 9;
@@ -251,6 +262,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
             public Name Item => item;
         }
 
@@ -264,6 +276,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
             public WithSource<ColumnDef<t, e>> Item => item;
         }
 
@@ -277,6 +290,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
             public WithSource<TableConstraint<t, e>> Item => item;
         }
 
@@ -295,7 +309,9 @@ namespace Taltevan.SQL.Compiler
                 this._defaultValue = _defaultValue;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
             public Name column => _column;
+            [CompilationMapping(SourceConstructFlags.Field, 3, 1)]
             public Expr<t, e> defaultValue => _defaultValue;
         }
 
@@ -309,6 +325,7 @@ namespace Taltevan.SQL.Compiler
                 this._column = _column;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 4, 0)]
             public Name column => _column;
         }
 
@@ -322,6 +339,7 @@ namespace Taltevan.SQL.Compiler
                 this._constr = _constr;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 5, 0)]
             public Name constr => _constr;
         }
 
@@ -335,6 +353,7 @@ namespace Taltevan.SQL.Compiler
                 this._column = _column;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 6, 0)]
             public Name column => _column;
         }
 
@@ -348,6 +367,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 7, 0)]
             public AlterTableChangeType<e> Item => item;
         }
 
@@ -361,6 +381,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 8, 0)]
             public AlterTableChangeNullability<e> Item => item;
         }
 
@@ -374,6 +395,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 9, 0)]
             public AlterTableChangeCollation<e> Item => item;
         }
     }

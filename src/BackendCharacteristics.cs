@@ -9,6 +9,7 @@ namespace Taltevan.SQL.Compiler
     /// A generated IComparable type.
     /// </summary>
     [Serializable]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class BackendCharacteristics : System.IEquatable<BackendCharacteristics>, System.Collections.IStructuralEquatable, System.IComparable<BackendCharacteristics>, System.IComparable, System.Collections.IStructuralComparable
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]

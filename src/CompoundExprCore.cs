@@ -14,6 +14,7 @@ namespace Taltevan.SQL.Compiler
     [Serializable]
     [NoComparison]
     [DebuggerDisplay("{__DebugDisplay(),nq}")]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public abstract class CompoundExprCore<t, e> : IEquatable<CompoundExprCore<t, e>>, System.Collections.IStructuralEquatable {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         internal readonly int _tag;
@@ -21,6 +22,7 @@ namespace Taltevan.SQL.Compiler
         internal CompoundExprCore(int _tag) {
             this._tag = _tag;
         }
+        [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         public static CompoundExprCore<t, e> NewCompoundTerm(CompoundTerm<t, e> item) {
             return new CompoundExprCore<t, e>.CompoundTerm(item);
         }
@@ -38,6 +40,7 @@ namespace Taltevan.SQL.Compiler
         /// The left operand is a nested expression wrapped in WithSource. The right operand is
         /// always a single term, never another compound.
         /// </summary>
+        [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
         public static CompoundExprCore<t, e> NewUnion(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t, e> item2) {
             return new CompoundExprCore<t, e>.Union(item1, item2);
         }
@@ -51,6 +54,7 @@ namespace Taltevan.SQL.Compiler
                 return (tag == 1); }}
         }
         
+        [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
         public static CompoundExprCore<t, e> NewUnionAll(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t, e> item2) {
             return new CompoundExprCore<t, e>.UnionAll(item1, item2);
         }
@@ -64,6 +68,7 @@ namespace Taltevan.SQL.Compiler
                 return (tag == 2); }}
         }
         
+        [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
         public static CompoundExprCore<t, e> NewIntersect(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t, e> item2) {
             return new CompoundExprCore<t, e>.Intersect(item1, item2);
         }
@@ -77,6 +82,7 @@ namespace Taltevan.SQL.Compiler
                 return (tag == 3); }}
         }
         
+        [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
         public static CompoundExprCore<t, e> NewExcept(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t, e> item2) {
             return new CompoundExprCore<t, e>.Except(item1, item2);
         }
@@ -320,6 +326,7 @@ namespace Taltevan.SQL.Compiler
             internal readonly CompoundTerm<t,e> item;
             [DebuggerNonUserCode]
             internal CompoundTerm(CompoundTerm<t,e> item) : base(0) { this.item = item; }
+            [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
             [DebuggerNonUserCode]
             public CompoundTerm<t,e> Item { [DebuggerNonUserCode] get { return this.item; } }}
         [Serializable]
@@ -333,8 +340,10 @@ namespace Taltevan.SQL.Compiler
             internal readonly CompoundTerm<t,e> item2;
             [DebuggerNonUserCode]
             internal Union(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t,e> item2) : base(1) { this.item1 = item1; this.item2 = item2; }
+            [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
             [DebuggerNonUserCode]
             public WithSource<CompoundExprCore<t, e>> Item1 { [DebuggerNonUserCode] get { return this.item1; } }
+            [CompilationMapping(SourceConstructFlags.Field, 1, 1)]
             [DebuggerNonUserCode]
             public CompoundTerm<t,e> Item2 { [DebuggerNonUserCode] get { return this.item2; } }}
         [Serializable]
@@ -348,8 +357,10 @@ namespace Taltevan.SQL.Compiler
             internal readonly CompoundTerm<t,e> item2;
             [DebuggerNonUserCode]
             internal UnionAll(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t,e> item2) : base(2) { this.item1 = item1; this.item2 = item2; }
+            [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
             [DebuggerNonUserCode]
             public WithSource<CompoundExprCore<t, e>> Item1 { [DebuggerNonUserCode] get { return this.item1; } }
+            [CompilationMapping(SourceConstructFlags.Field, 2, 1)]
             [DebuggerNonUserCode]
             public CompoundTerm<t,e> Item2 { [DebuggerNonUserCode] get { return this.item2; } }}
         [Serializable]
@@ -363,8 +374,10 @@ namespace Taltevan.SQL.Compiler
             internal readonly CompoundTerm<t,e> item2;
             [DebuggerNonUserCode]
             internal Intersect(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t,e> item2) : base(3) { this.item1 = item1; this.item2 = item2; }
+            [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
             [DebuggerNonUserCode]
             public WithSource<CompoundExprCore<t, e>> Item1 { [DebuggerNonUserCode] get { return this.item1; } }
+            [CompilationMapping(SourceConstructFlags.Field, 3, 1)]
             [DebuggerNonUserCode]
             public CompoundTerm<t,e> Item2 { [DebuggerNonUserCode] get { return this.item2; } }}
         [Serializable]
@@ -378,8 +391,10 @@ namespace Taltevan.SQL.Compiler
             internal readonly CompoundTerm<t,e> item2;
             [DebuggerNonUserCode]
             internal Except(WithSource<CompoundExprCore<t, e>> item1, CompoundTerm<t,e> item2) : base(4) { this.item1 = item1; this.item2 = item2; }
+            [CompilationMapping(SourceConstructFlags.Field, 4, 0)]
             [DebuggerNonUserCode]
             public WithSource<CompoundExprCore<t, e>> Item1 { [DebuggerNonUserCode] get { return this.item1; } }
+            [CompilationMapping(SourceConstructFlags.Field, 4, 1)]
             [DebuggerNonUserCode]
             public CompoundTerm<t,e> Item2 { [DebuggerNonUserCode] get { return this.item2; } }}
         /// <summary>

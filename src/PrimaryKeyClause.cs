@@ -9,10 +9,13 @@ namespace Taltevan.SQL.Compiler
     /// AutoIncrement; a field added later must join all three.
     /// </summary>
     [Serializable]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class PrimaryKeyClause
         : IEquatable<PrimaryKeyClause>, IStructuralEquatable, IComparable<PrimaryKeyClause>, IComparable, IStructuralComparable
     {
+        [CompilationMapping(SourceConstructFlags.Field, 0)]
         public OrderDirection Order { get; }
+        [CompilationMapping(SourceConstructFlags.Field, 1)]
         public bool AutoIncrement { get; }
 
         public PrimaryKeyClause(OrderDirection order, bool autoIncrement)

@@ -11,6 +11,7 @@ namespace Taltevan.SQL.Compiler
     /// </summary>
     [Serializable]
     [NoComparison]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public abstract class SchemaObject : IEquatable<SchemaObject>, IStructuralEquatable
     {
         internal readonly int _tag;
@@ -24,15 +25,19 @@ namespace Taltevan.SQL.Compiler
             _tag = tag;
         }
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         public static SchemaObject NewSchemaTable(global::Taltevan.SQL.Compiler.SchemaTable item) =>
             new SchemaTable(item);
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
         public static SchemaObject NewSchemaView(global::Taltevan.SQL.Compiler.SchemaView item) =>
             new SchemaView(item);
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
         public static SchemaObject NewSchemaIndex(global::Taltevan.SQL.Compiler.SchemaIndex item) =>
             new SchemaIndex(item);
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
         public static SchemaObject NewSchemaConstraint(global::Taltevan.SQL.Compiler.SchemaConstraint item) =>
             new SchemaConstraint(item);
 
@@ -141,6 +146,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
             public global::Taltevan.SQL.Compiler.SchemaTable Item => item;
         }
 
@@ -154,6 +160,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
             public global::Taltevan.SQL.Compiler.SchemaView Item => item;
         }
 
@@ -167,6 +174,7 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
             public global::Taltevan.SQL.Compiler.SchemaIndex Item => item;
         }
 
@@ -180,11 +188,13 @@ namespace Taltevan.SQL.Compiler
                 this.item = item;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
             public global::Taltevan.SQL.Compiler.SchemaConstraint Item => item;
         }
     }
 
     [Serializable]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class SchemaIndex
         : IEquatable<SchemaIndex>, IStructuralEquatable, IComparable<SchemaIndex>, IComparable, IStructuralComparable
     {
@@ -195,8 +205,11 @@ namespace Taltevan.SQL.Compiler
             Columns = columns;
         }
 
+        [CompilationMapping(SourceConstructFlags.Field, 0)]
         public QualifiedObjectName TableName { get; }
+        [CompilationMapping(SourceConstructFlags.Field, 1)]
         public Name IndexName { get; }
+        [CompilationMapping(SourceConstructFlags.Field, 2)]
         public FSharpSet<Name> Columns { get; }
 
         public override string ToString()

@@ -5,6 +5,7 @@ namespace Taltevan.SQL.Compiler
 {
     [Serializable]
     [System.Diagnostics.DebuggerDisplay("{__DebugDisplay(),nq}")]
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
     public abstract class TotalStmt<t, e> : IEquatable<TotalStmt<t, e>>, System.Collections.IStructuralEquatable
     {
         /// <summary>
@@ -12,10 +13,12 @@ namespace Taltevan.SQL.Compiler
         /// or NewVendorStmt.
         /// </summary>
         internal TotalStmt() { }
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
         public static TotalStmt<t, e> NewCoreStmt(Stmt<t, e> item) => new CoreStmt(item);
         
         public bool IsCoreStmt => this is CoreStmt;
         
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 1)]
         public static TotalStmt<t, e> NewVendorStmt(VendorStmt<t, e> item) => new VendorStmt(item);
         
         public bool IsVendorStmt => this is VendorStmt;
@@ -111,6 +114,7 @@ namespace Taltevan.SQL.Compiler
 
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             internal readonly Stmt<t, e> item;
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0, 0)]
             public Stmt<t, e> Item => item;
         }
 
@@ -126,6 +130,7 @@ namespace Taltevan.SQL.Compiler
 
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             internal readonly VendorStmt<t, e> item;
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1, 0)]
             public VendorStmt<t, e> Item => item;
         }
 
