@@ -15,6 +15,18 @@ namespace Taltevan.SQL.Compiler
         internal System.Collections.Generic.IReadOnlyList<FunctionTermType> parameters;
         internal Name name;
         internal bool idem;
+
+        /// <summary>
+        /// A caller describes each of its functions by subclassing with its signature.
+        /// </summary>
+        protected FunctionType(Name name, System.Collections.Generic.IReadOnlyList<FunctionTermType> parameters, FunctionTermType returns, bool idem)
+        {
+            this.name = name;
+            this.parameters = parameters;
+            this.returns = returns;
+            this.idem = idem;
+        }
+
         public abstract FSharpOption<AggregateType> Aggregate<t, e>(FunctionArguments<t, e> args);
         public Name FunctionName => name;
         public System.Collections.Generic.IReadOnlyList<FunctionTermType> Parameters => parameters;
