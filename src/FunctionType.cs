@@ -54,6 +54,16 @@ namespace Taltevan.SQL.Compiler
             return false;
         }
 
+        public override int GetHashCode()
+        {
+            var hash = 0;
+            foreach (var p in parameters) hash = -1640531527 + (p.GetHashCode() + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + ((idem ? 1 : 0) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (returns.GetHashCode() + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (name.GetHashCode() + ((hash << 6) + (hash >> 2)));
+            return hash;
+        }
+
         bool IEquatable<FunctionType>.Equals(FunctionType otherFunc) => Equals(otherFunc);
     }
 }

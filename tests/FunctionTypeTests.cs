@@ -42,6 +42,7 @@ public class FunctionTypeTests
         Assert.NotEqual(abs, new Function("abs", false, false, Integer));
         Assert.NotEqual(abs, new Function("sign", true, false, Integer));
         Assert.False(abs.Equals(new ErasedFunction()));
+        Assert.Single(new System.Collections.Generic.HashSet<FunctionType> { abs, new Function("abs", true, false, Integer) });
     }
 
     [Fact]
