@@ -218,8 +218,8 @@ namespace Taltevan.SQL.Compiler
         /// Folds the info of every term in the chain, starting from the innermost left term. Only
         /// UnionAll combines with add, while Union, Intersect and Except all go through unknown.
         /// Both functions are curried and receive the accumulated left result first, then the right
-        /// term's info. For example, (A UNION ALL B) EXCEPT C gives unknown(add(A.bix, B.bix),
-        /// C.bix). Recursion descends one level per operator along item1, so stack depth grows with
+        /// term's info. For example, (A UNION ALL B) EXCEPT C gives unknown(add(A.Info, B.Info),
+        /// C.Info). Recursion descends one level per operator along item1, so stack depth grows with
         /// the chain length.
         /// </summary>
         public t MergeInfo(FSharpFunc<t,FSharpFunc<t,t>> add, FSharpFunc<t,FSharpFunc<t,t>> unknown) {
@@ -227,18 +227,18 @@ namespace Taltevan.SQL.Compiler
             switch (expr.Tag) {
                 case 0 : {
                         var term = (CompoundExprCore<t,e>.CompoundTerm)expr;
-                        // A single term ends the recursion with its own bix, untouched by add or
+                        // A single term ends the recursion with its own Info, untouched by add or
                         // unknown.
-                        return term.item.bix;
+                        return term.item.info;
                     }
                 // Case order here does not matter, since each tag reaches exactly one case.
                 case 2 : {
                         var unionAll = (UnionAll)expr;
-                        return add.Invoke(unionAll.item1.bgr.MergeInfo(add, unknown)).Invoke(unionAll.item2.bix);
+                        return add.Invoke(unionAll.item1.value.MergeInfo(add, unknown)).Invoke(unionAll.item2.info);
                     }
                 case 1 : {
                         var union = (Union)expr;
-                        return unknown.Invoke(union.item1.bgr.MergeInfo(add, unknown)).Invoke(union.item2.bix);
+                        return unknown.Invoke(union.item1.value.MergeInfo(add, unknown)).Invoke(union.item2.info);
                     }
                 // Intersect is treated exactly like Union and Except; only UnionAll keeps add.
                 case 3 : {
@@ -247,7 +247,7 @@ namespace Taltevan.SQL.Compiler
                         var right = intersect.item2;
                         exprs = intersect.item1;
                         var term = right;
-                        return unknown.Invoke(exprs.bgr.MergeInfo(add, unknown)).Invoke(term.bix);
+                        return unknown.Invoke(exprs.value.MergeInfo(add, unknown)).Invoke(term.info);
                     }
                 // Covers tag 4. Any other tag would fail the cast to Except.
                 default : {
@@ -256,7 +256,7 @@ namespace Taltevan.SQL.Compiler
                         var right = except.item2;
                         exprs = except.item1;
                         var term = right;
-                        return unknown.Invoke(exprs.bgr.MergeInfo(add, unknown)).Invoke(term.bix);
+                        return unknown.Invoke(exprs.value.MergeInfo(add, unknown)).Invoke(term.info);
                     }}
         }
         /// <summary>

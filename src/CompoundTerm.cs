@@ -12,15 +12,15 @@ namespace Taltevan.SQL.Compiler
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class CompoundTerm<t, e> : IEquatable<CompoundTerm<t, e>>, IStructuralEquatable
     {
-        internal readonly t bix;
+        internal readonly t info;
 
         public CompoundTerm(t info)
         {
-            this.bix = info;
+            this.info = info;
         }
 
         [CompilationMapping(SourceConstructFlags.Field, 0)]
-        public t Info => bix;
+        public t Info => info;
 
         public override string ToString()
         {

@@ -65,16 +65,16 @@ namespace Taltevan.SQL.Compiler
             {
                 // In a C# switch the default branch is only taken when no case matches, so
                 // CoreStmt is still matched even though its case comes after default. A vendor
-                // statement whose bme is null yields an empty sequence.
-                case VendorStmt v when v.item.bme != null: return v.item.bme.Value;
+                // statement whose ImaginaryStmts is None yields an empty sequence.
+                case VendorStmt v when v.item.imaginaryStmts != null: return v.item.imaginaryStmts.Value;
                 default: return Microsoft.FSharp.Collections.SeqModule.Empty<Stmt<t, e>>();
                 case CoreStmt c: return Microsoft.FSharp.Collections.SeqModule.Singleton<Stmt<t, e>>(c.item);
             }
         }
 
         /// <summary>
-        /// Keeps only the select statements among CoreStmts(). A vendor statement with no bme
-        /// therefore yields none. The sequence is built lazily by Seq.choose.
+        /// Keeps only the select statements among CoreStmts(). A vendor statement with no
+        /// ImaginaryStmts therefore yields none. The sequence is built lazily by Seq.choose.
         /// </summary>
         public IEnumerable<WithSource<SelectStmtCore<t, e>>> SelectStmts()
         {

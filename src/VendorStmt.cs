@@ -14,18 +14,18 @@ namespace Taltevan.SQL.Compiler
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class VendorStmt<t, e> : IEquatable<VendorStmt<t, e>>, IStructuralEquatable
     {
-        internal readonly FSharpOption<FSharpList<Stmt<t, e>>> bme;
+        internal readonly FSharpOption<FSharpList<Stmt<t, e>>> imaginaryStmts;
 
         public VendorStmt(Name vendorName, FSharpOption<FSharpList<Stmt<t, e>>> imaginaryStmts)
         {
             VendorName = vendorName;
-            this.bme = imaginaryStmts;
+            this.imaginaryStmts = imaginaryStmts;
         }
 
         [CompilationMapping(SourceConstructFlags.Field, 0)]
         public Name VendorName { get; }
         [CompilationMapping(SourceConstructFlags.Field, 1)]
-        public FSharpOption<FSharpList<Stmt<t, e>>> ImaginaryStmts => bme;
+        public FSharpOption<FSharpList<Stmt<t, e>>> ImaginaryStmts => imaginaryStmts;
 
         public override string ToString()
         {

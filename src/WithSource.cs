@@ -14,18 +14,18 @@ namespace Taltevan.SQL.Compiler
     public sealed class WithSource<T> : IEquatable<WithSource<T>>, IStructuralEquatable
     {
         internal readonly Position source;
-        internal readonly T bgr;
+        internal readonly T value;
 
         public WithSource(Position source, T value)
         {
             this.source = source;
-            this.bgr = value;
+            this.value = value;
         }
 
         [CompilationMapping(SourceConstructFlags.Field, 0)]
         public Position Source => source;
         [CompilationMapping(SourceConstructFlags.Field, 1)]
-        public T Value => bgr;
+        public T Value => value;
 
         public override string ToString()
         {
