@@ -104,8 +104,8 @@ namespace Taltevan.SQL.Compiler {
     /// value, and two nulls compare as equal.
     /// </summary>
     public @Int32 CompareTo(global::Taltevan.SQL.Compiler.UnaryOperator obj) {
-      if ((((object)(this)) != null)) {
-        if ((((object)(obj)) != null)) {
+      if (this != null) {
+        if (obj != null) {
           var tag1 = this._tag;
           var tag2 = obj._tag;
           if ((tag1) == (tag2))
@@ -120,7 +120,7 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        if ((((object)(obj)) != null)) {
+        if (obj != null) {
           return -1;
         }
         else {
@@ -136,11 +136,11 @@ namespace Taltevan.SQL.Compiler {
     public @Int32 CompareTo(@Object obj, global::System.Collections.IComparer comp) {
       // The comparer is never consulted, because a tag is a plain int. The cast throws on any
       // other type, so this rule holds before the null checks run.
-      UnaryOperator tmp = ((global::Taltevan.SQL.Compiler.UnaryOperator)(obj));
-      if ((((object)(this)) != null)) {
-        if ((((object)(((global::Taltevan.SQL.Compiler.UnaryOperator)(obj)))) != null)) {
+      UnaryOperator other = ((global::Taltevan.SQL.Compiler.UnaryOperator)(obj));
+      if (this != null) {
+        if (other != null) {
           var tag1 = this._tag;
-          var tag2 = tmp._tag;
+          var tag2 = other._tag;
           if ((tag1) == (tag2))
             return 0;
           return (tag1) - (tag2);
@@ -150,7 +150,7 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        if ((((object)(((global::Taltevan.SQL.Compiler.UnaryOperator)(obj)))) != null)) {
+        if (other != null) {
           return -1;
         }
         else {
@@ -159,7 +159,7 @@ namespace Taltevan.SQL.Compiler {
       }
     }
     public @Int32 GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      if ((((object)(this)) != null)) {
+      if (this != null) {
         // The hash is the tag itself (0, 1 or 2). Values that are Equal share a tag, so this stays
         // consistent with Equals.
         return this._tag;
@@ -173,13 +173,13 @@ namespace Taltevan.SQL.Compiler {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public @Boolean Equals(@Object obj, global::System.Collections.IEqualityComparer comp) {
-      if ((((object)(this)) != null)) {
+      if (this != null) {
         // Here a soft cast is used, so an object of another type gives false rather than an
         // exception.
-        UnaryOperator tmp = obj as global::Taltevan.SQL.Compiler.UnaryOperator;
-        if ((((object)(tmp)) != null)) {
+        UnaryOperator other = obj as global::Taltevan.SQL.Compiler.UnaryOperator;
+        if (other != null) {
           var tag1 = this._tag;
-          var tag2 = tmp._tag;
+          var tag2 = other._tag;
           return (tag1) == (tag2);
         }
         else {
@@ -187,17 +187,16 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        return (((object)(obj)) == null);
+        return obj == null;
       }
     }
     /// <summary>
-    /// Only tag 1, Not, counts as logical. If the case tags are renumbered, this literal must
-    /// change with them.
+    /// Only Not counts as logical.
     /// </summary>
-    public @Boolean IsLogicalOperator => (this.Tag) == (1);
+    public @Boolean IsLogicalOperator => this.IsNot;
     public @Boolean Equals(global::Taltevan.SQL.Compiler.UnaryOperator obj) {
-      if ((((object)(this)) != null)) {
-        if ((((object)(obj)) != null)) {
+      if (this != null) {
+        if (obj != null) {
           var tag1 = this._tag;
           var tag2 = obj._tag;
           return (tag1) == (tag2);
@@ -207,7 +206,7 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        return (((object)(obj)) == null);
+        return obj == null;
       }
     }
     public sealed override @Boolean Equals(@Object obj) {
@@ -315,8 +314,8 @@ namespace Taltevan.SQL.Compiler {
     /// value.
     /// </summary>
     public @Int32 CompareTo(global::Taltevan.SQL.Compiler.SimilarityOperator obj) {
-      if ((((object)(this)) != null)) {
-        if ((((object)(obj)) != null)) {
+      if (this != null) {
+        if (obj != null) {
           var tag1 = this._tag;
           var tag2 = obj._tag;
           if ((tag1) == (tag2))
@@ -330,7 +329,7 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        if ((((object)(obj)) != null)) {
+        if (obj != null) {
           return -1;
         }
         else {
@@ -346,11 +345,11 @@ namespace Taltevan.SQL.Compiler {
     public @Int32 CompareTo(@Object obj, global::System.Collections.IComparer comp) {
       // The comparer is ignored and the tag alone decides. A foreign type throws here, before any
       // null check.
-      SimilarityOperator tmp = ((global::Taltevan.SQL.Compiler.SimilarityOperator)(obj));
-      if ((((object)(this)) != null)) {
-        if ((((object)(((global::Taltevan.SQL.Compiler.SimilarityOperator)(obj)))) != null)) {
+      SimilarityOperator other = ((global::Taltevan.SQL.Compiler.SimilarityOperator)(obj));
+      if (this != null) {
+        if (other != null) {
           var tag1 = this._tag;
-          var tag2 = tmp._tag;
+          var tag2 = other._tag;
           if ((tag1) == (tag2))
             return 0;
           return (tag1) - (tag2);
@@ -360,7 +359,7 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        if ((((object)(((global::Taltevan.SQL.Compiler.SimilarityOperator)(obj)))) != null)) {
+        if (other != null) {
           return -1;
         }
         else {
@@ -369,7 +368,7 @@ namespace Taltevan.SQL.Compiler {
       }
     }
     public @Int32 GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      if ((((object)(this)) != null)) {
+      if (this != null) {
         // The hash equals the tag, which keeps it consistent with tag-based Equals.
         return this._tag;
       }
@@ -381,12 +380,12 @@ namespace Taltevan.SQL.Compiler {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public @Boolean Equals(@Object obj, global::System.Collections.IEqualityComparer comp) {
-      if ((((object)(this)) != null)) {
+      if (this != null) {
         // Any other type yields false instead of throwing.
-        SimilarityOperator tmp = obj as global::Taltevan.SQL.Compiler.SimilarityOperator;
-        if ((((object)(tmp)) != null)) {
+        SimilarityOperator other = obj as global::Taltevan.SQL.Compiler.SimilarityOperator;
+        if (other != null) {
           var tag1 = this._tag;
-          var tag2 = tmp._tag;
+          var tag2 = other._tag;
           return (tag1) == (tag2);
         }
         else {
@@ -394,12 +393,12 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        return (((object)(obj)) == null);
+        return obj == null;
       }
     }
     public @Boolean Equals(global::Taltevan.SQL.Compiler.SimilarityOperator obj) {
-      if ((((object)(this)) != null)) {
-        if ((((object)(obj)) != null)) {
+      if (this != null) {
+        if (obj != null) {
           var tag1 = this._tag;
           var tag2 = obj._tag;
           return (tag1) == (tag2);
@@ -409,7 +408,7 @@ namespace Taltevan.SQL.Compiler {
         }
       }
       else {
-        return (((object)(obj)) == null);
+        return obj == null;
       }
     }
     public sealed override @Boolean Equals(@Object obj) {
