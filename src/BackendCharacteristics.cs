@@ -45,11 +45,10 @@ namespace Taltevan.SQL.Compiler
                 return (null != obj) ? (-1) : 0;
             else
             {
-                var objTyped = (BackendCharacteristics)(obj);
-                if ((null == objTyped))
+                if ((null == obj))
                     return 1;
                 else
-                    return canDropColumnWithDefaultValue.CompareTo(objTyped.canDropColumnWithDefaultValue);
+                    return canDropColumnWithDefaultValue.CompareTo(obj.canDropColumnWithDefaultValue);
             }
         }
         public int CompareTo(object obj)
@@ -63,10 +62,10 @@ namespace Taltevan.SQL.Compiler
         {
             var objTyped = (BackendCharacteristics)(obj);
             if ((null == this))
-                return (((BackendCharacteristics)obj) != null) ? (-1) : 0;
+                return (objTyped != null) ? (-1) : 0;
             else
             {
-                if ((null == ((BackendCharacteristics)obj)))
+                if ((null == objTyped))
                     return 1;
                 else
                     return canDropColumnWithDefaultValue.CompareTo(objTyped.canDropColumnWithDefaultValue);

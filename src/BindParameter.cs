@@ -65,8 +65,7 @@ namespace Taltevan.SQL.Compiler
                 }
                 else
                 {
-                    BindParameter objTyped = (BindParameter)(obj);
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(LanguagePrimitives.GenericComparer, this.item, objTyped.item);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(LanguagePrimitives.GenericComparer, this.item, obj.item);
                 }
             }
         }
@@ -90,27 +89,26 @@ namespace Taltevan.SQL.Compiler
             BindParameter objTyped = (BindParameter)(obj);
             if (this == null)
             {
-                return ((BindParameter)(obj) == null) ? 0 : -1;
+                return (objTyped == null) ? 0 : -1;
             }
             else
             {
-                if ((BindParameter)(obj) == null)
+                if (objTyped == null)
                 {
                     return 1;
                 }
                 else
                 {
-                    BindParameter objTyped1 = this;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(comp, objTyped1.item, objTyped.item);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(comp, this.item, objTyped.item);
                 }
             }
         }
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            // The trailing terms always evaluate to zero, so the hash is -1640531527 plus the
+            // The seed is 0, so the shift terms add nothing and the hash is -1640531527 plus the
             // name's hash; a name hashing to 5 gives -1640531522.
-            return (this == null) ? 0 : ((-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Name>(comp, this.item) + ((6 <= 32) ? (0 << 6) : 0))) + ((2 == 0) ? 0 : ((0 >= 32) ? 0 : (0 >> (32 - 2)))));
+            return (this == null) ? 0 : -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Name>(comp, this.item) + ((0 << 6) + (0 >> 2)));
         }
         public sealed override int GetHashCode()
         {
@@ -136,10 +134,8 @@ namespace Taltevan.SQL.Compiler
 
         public override string ToString()
         {
-            var @this = this;
-            var b = @this.item;
             // A name "id" prints as "@id".
-            return "@" + b.Value;
+            return "@" + this.item.Value;
         }
 
         public bool Equals(BindParameter obj)

@@ -152,7 +152,7 @@ namespace Taltevan.SQL.Compiler {
     public int CompareTo(object obj, IComparer comp) {
       OnDeleteAction other = (OnDeleteAction)obj;
       if (this != null) {
-        if ((OnDeleteAction)obj != null) {
+        if (other != null) {
           int thisTag = this._tag;
           int otherTag = other._tag;
           if (thisTag == otherTag) {
@@ -162,7 +162,7 @@ namespace Taltevan.SQL.Compiler {
         }
         return 1;
       } else {
-        if ((OnDeleteAction)obj != null) {
+        if (other != null) {
           return -1;
         } else {
           return 0;

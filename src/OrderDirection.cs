@@ -83,14 +83,14 @@ namespace Taltevan.SQL.Compiler
         public int CompareTo(OrderDirection obj) {
           if (this != null) {
             if (obj != null) {
-              int num = this._tag;
-              int num2 = obj._tag;
-              if (num == num2) {
+              int thisTag = this._tag;
+              int otherTag = obj._tag;
+              if (thisTag == otherTag) {
                 return 0;
               }
               // With the shared instances' tags of 0 and 1, the difference is -1, 0 or 1, so
               // Ascending sorts before Descending.
-              return num - num2;
+              return thisTag - otherTag;
             }
             return 1;
           }
@@ -115,17 +115,17 @@ namespace Taltevan.SQL.Compiler
         public int CompareTo(object other, System.Collections.IComparer comp) {
           OrderDirection orderDirection = (OrderDirection)other;
           if (this != null) {
-            if ((OrderDirection)other != null) {
-              int num = this._tag;
-              int num2 = orderDirection._tag;
-              if (num == num2) {
+            if (orderDirection != null) {
+              int thisTag = this._tag;
+              int otherTag = orderDirection._tag;
+              if (thisTag == otherTag) {
                 return 0;
               }
-              return num - num2;
+              return thisTag - otherTag;
             }
             return 1;
           }
-          if ((OrderDirection)other != null) {
+          if (orderDirection != null) {
             return -1;
           }
           return 0;
@@ -147,8 +147,7 @@ namespace Taltevan.SQL.Compiler
           if (this != null) {
             OrderDirection orderDirection = other as OrderDirection;
             if (orderDirection != null) {
-              OrderDirection orderDirection2 = orderDirection;
-              return this._tag == orderDirection2._tag;
+              return this._tag == orderDirection._tag;
             }
             return false;
           }
@@ -170,8 +169,7 @@ namespace Taltevan.SQL.Compiler
         public sealed override bool Equals(object obj) {
           OrderDirection orderDirection = obj as OrderDirection;
           if (orderDirection != null) {
-            OrderDirection other = orderDirection;
-            return this.Equals(other);
+            return this.Equals(orderDirection);
           }
           return false;
         }

@@ -38,17 +38,16 @@ namespace Taltevan.SQL.Compiler
                 return (null != obj) ? (-1) : 0;
             else
             {
-                var objTyped = (QualifiedObjectName)(obj);
-                if ((null == objTyped))
+                if ((null == obj))
                     return 1;
                 else
                 {
                     // Only a nonzero schema result decides the order. A tie falls through to the
                     // object name, so "a.z" sorts before "b.a".
-                    var c = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, schemaName, objTyped.schemaName);
+                    var c = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, schemaName, obj.schemaName);
                     if ((c) < 0) return c; else if ((c) > 0) return c;
                     else
-                        return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, objectName, objTyped.objectName);
+                        return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Name>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, objectName, obj.objectName);
                 }
             }
         }
@@ -69,10 +68,10 @@ namespace Taltevan.SQL.Compiler
         {
             var objTyped = (QualifiedObjectName)(obj);
             if ((null == this))
-                return (((QualifiedObjectName)obj) != null) ? (-1) : 0;
+                return (objTyped != null) ? (-1) : 0;
             else
             {
-                if ((null == ((QualifiedObjectName)obj)))
+                if ((null == objTyped))
                     return 1;
                 else
                 {
@@ -130,8 +129,7 @@ namespace Taltevan.SQL.Compiler
         /// </summary>
         public override string ToString()
         {
-            var i = schemaName.Value + ".";
-            return i + objectName.Value;
+            return schemaName.Value + "." + objectName.Value;
         }
         public bool Equals(QualifiedObjectName obj)
         {
