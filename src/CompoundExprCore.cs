@@ -31,9 +31,7 @@ namespace Taltevan.SQL.Compiler
         [DebuggerNonUserCode]
         public bool IsCompoundTerm {
             [DebuggerNonUserCode]
-            get{
-                { int tag = Tag;
-                return (tag == 0); }}
+            get { return Tag == 0; }
         }
         
         /// <summary>
@@ -49,9 +47,7 @@ namespace Taltevan.SQL.Compiler
         [DebuggerNonUserCode]
         public bool IsUnion {
             [DebuggerNonUserCode]
-            get{
-                { int tag = Tag;
-                return (tag == 1); }}
+            get { return Tag == 1; }
         }
         
         [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
@@ -63,9 +59,7 @@ namespace Taltevan.SQL.Compiler
         [DebuggerNonUserCode]
         public bool IsUnionAll {
             [DebuggerNonUserCode]
-            get{
-                { int tag = Tag;
-                return (tag == 2); }}
+            get { return Tag == 2; }
         }
         
         [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
@@ -77,9 +71,7 @@ namespace Taltevan.SQL.Compiler
         [DebuggerNonUserCode]
         public bool IsIntersect {
             [DebuggerNonUserCode]
-            get{
-                { int tag = Tag;
-                return (tag == 3); }}
+            get { return Tag == 3; }
         }
         
         [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
@@ -91,9 +83,7 @@ namespace Taltevan.SQL.Compiler
         [DebuggerNonUserCode]
         public bool IsExcept {
             [DebuggerNonUserCode]
-            get{
-                { int tag = Tag;
-                return (tag == 4); }}
+            get { return Tag == 4; }
         }
         /// <summary>
         /// Holds only 0 to 4, as set by the nested case constructors.
@@ -170,9 +160,8 @@ namespace Taltevan.SQL.Compiler
         public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
             if (this != null) {
                 var _tag = this._tag;
-                var candidate = obj as CompoundExprCore<t,e>;
-                if (candidate != null) {
-                    var target = candidate;
+                var target = obj as CompoundExprCore<t,e>;
+                if (target != null) {
                     var otherTag = target._tag;
                     // Tags are compared first, so the casts below only run when both sides are the
                     // same case. A Union is never equal to a UnionAll with the same operands.
@@ -223,40 +212,31 @@ namespace Taltevan.SQL.Compiler
         /// the chain length.
         /// </summary>
         public t MergeInfo(FSharpFunc<t,FSharpFunc<t,t>> add, FSharpFunc<t,FSharpFunc<t,t>> unknown) {
-            var expr = this;
-            switch (expr.Tag) {
+            switch (Tag) {
                 case 0 : {
-                        var term = (CompoundExprCore<t,e>.CompoundTerm)expr;
+                        var term = (CompoundExprCore<t,e>.CompoundTerm)this;
                         // A single term ends the recursion with its own Info, untouched by add or
                         // unknown.
                         return term.item.info;
                     }
                 // Case order here does not matter, since each tag reaches exactly one case.
                 case 2 : {
-                        var unionAll = (UnionAll)expr;
+                        var unionAll = (UnionAll)this;
                         return add.Invoke(unionAll.item1.value.MergeInfo(add, unknown)).Invoke(unionAll.item2.info);
                     }
                 case 1 : {
-                        var union = (Union)expr;
+                        var union = (Union)this;
                         return unknown.Invoke(union.item1.value.MergeInfo(add, unknown)).Invoke(union.item2.info);
                     }
                 // Intersect is treated exactly like Union and Except; only UnionAll keeps add.
                 case 3 : {
-                        WithSource<CompoundExprCore<t,e>> exprs;
-                        var intersect = (Intersect)expr;
-                        var right = intersect.item2;
-                        exprs = intersect.item1;
-                        var term = right;
-                        return unknown.Invoke(exprs.value.MergeInfo(add, unknown)).Invoke(term.info);
+                        var intersect = (Intersect)this;
+                        return unknown.Invoke(intersect.item1.value.MergeInfo(add, unknown)).Invoke(intersect.item2.info);
                     }
                 // Covers tag 4. Any other tag would fail the cast to Except.
                 default : {
-                        WithSource<CompoundExprCore<t,e>> exprs;
-                        var except = (Except)expr;
-                        var right = except.item2;
-                        exprs = except.item1;
-                        var term = right;
-                        return unknown.Invoke(exprs.value.MergeInfo(add, unknown)).Invoke(term.info);
+                        var except = (Except)this;
+                        return unknown.Invoke(except.item1.value.MergeInfo(add, unknown)).Invoke(except.item2.info);
                     }}
         }
         /// <summary>
@@ -309,10 +289,9 @@ namespace Taltevan.SQL.Compiler
         /// two overloads agree.
         /// </summary>
         public sealed override bool Equals(object obj) {
-            var tmp = obj as CompoundExprCore<t,e>;
-            if (tmp != null) {
-                var tmp0 = tmp;
-                return this.Equals(tmp0);}  else { 
+            var other = obj as CompoundExprCore<t,e>;
+            if (other != null) {
+                return this.Equals(other);}  else { 
                 return false;} }
         /// <summary>
         /// The leaf case, wrapping one term, and the only case without a left expression.

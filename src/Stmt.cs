@@ -223,52 +223,51 @@ namespace Taltevan.SQL.Compiler
         if (this == null){ return (obj == null); }
         else {
           // A null or an object of another type gives false, never an exception.
-          var tmp = obj as Stmt<t,e>;
-          if (tmp == null){ return false; }
+          var other = obj as Stmt<t,e>;
+          if (other == null){ return false; }
           else {
-            var _unionEqualityThat = tmp;
             var thisTag = this._tag;
             // Tags are compared before any cast, so the cast of the other value below always
             // targets the same case class as this.
-            if (thisTag != _unionEqualityThat._tag){ return false; }
+            if (thisTag != other._tag){ return false; }
             switch(this.Tag) {
               case 0:
                 var x0 = (Stmt<t,e>.AlterTableStmt)this;
-                var y0 = (Stmt<t,e>.AlterTableStmt)_unionEqualityThat;
+                var y0 = (Stmt<t,e>.AlterTableStmt)other;
                 return x0.item.Equals(y0.item, comp);
               case 1:
                 var x1 = (Stmt<t,e>.CreateIndexStmt)this;
-                var y1 = (Stmt<t,e>.CreateIndexStmt)_unionEqualityThat;
+                var y1 = (Stmt<t,e>.CreateIndexStmt)other;
                 return x1.item.Equals(y1.item, comp);
               case 2:
                 var x2 = (Stmt<t,e>.CreateTableStmt)this;
-                var y2 = (Stmt<t,e>.CreateTableStmt)_unionEqualityThat;
+                var y2 = (Stmt<t,e>.CreateTableStmt)other;
                 return x2.item.Equals(y2.item, comp);
               case 3:
                 var x3 = (Stmt<t,e>.CreateViewStmt)this;
-                var y3 = (Stmt<t,e>.CreateViewStmt)_unionEqualityThat;
+                var y3 = (Stmt<t,e>.CreateViewStmt)other;
                 return x3.item.Equals(y3.item, comp);
               case 4:
                 var x4 = (Stmt<t,e>.DeleteStmt)this;
-                var y4 = (Stmt<t,e>.DeleteStmt)_unionEqualityThat;
+                var y4 = (Stmt<t,e>.DeleteStmt)other;
                 return x4.item.Equals(y4.item, comp);
               case 5:
                 var x5 = (Stmt<t,e>.DropObjectStmt)this;
-                var y5 = (Stmt<t,e>.DropObjectStmt)_unionEqualityThat;
+                var y5 = (Stmt<t,e>.DropObjectStmt)other;
                 return x5.item.Equals(y5.item, comp);
               case 6:
                 var x6 = (Stmt<t,e>.InsertStmt)this;
-                var y6 = (Stmt<t,e>.InsertStmt)_unionEqualityThat;
+                var y6 = (Stmt<t,e>.InsertStmt)other;
                 return x6.item.Equals(y6.item, comp);
               case 7:
                 var x7 = (Stmt<t,e>.SelectStmt)this;
-                var y7 = (Stmt<t,e>.SelectStmt)_unionEqualityThat;
+                var y7 = (Stmt<t,e>.SelectStmt)other;
                 // The select payloads are compared through the FSharp.Core helper with the
                 // comparer, mirroring how they are hashed.
                 return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<WithSource<SelectStmtCore<t,e>>>(comp, x7.item, y7.item);
               default:
                 var x8 = (Stmt<t,e>.UpdateStmt)this;
-                var y8 = (Stmt<t,e>.UpdateStmt)_unionEqualityThat;
+                var y8 = (Stmt<t,e>.UpdateStmt)other;
                 return x8.item.Equals(y8.item, comp);
             }
           }
@@ -283,47 +282,46 @@ namespace Taltevan.SQL.Compiler
         else {
           if (obj == null){ return false; }
           else {
-            var _unionEqualityThat = obj;
             var thisTag = this._tag;
-            if (thisTag != _unionEqualityThat._tag){ return false; }
+            if (thisTag != obj._tag){ return false; }
             switch(this.Tag) {
               case 0:
                 var x0 = (Stmt<t,e>.AlterTableStmt)this;
-                var y0 = (Stmt<t,e>.AlterTableStmt)_unionEqualityThat;
+                var y0 = (Stmt<t,e>.AlterTableStmt)obj;
                 return x0.item.Equals(y0.item);
               case 1:
                 var x1 = (Stmt<t,e>.CreateIndexStmt)this;
-                var y1 = (Stmt<t,e>.CreateIndexStmt)_unionEqualityThat;
+                var y1 = (Stmt<t,e>.CreateIndexStmt)obj;
                 return x1.item.Equals(y1.item);
               case 2:
                 var x2 = (Stmt<t,e>.CreateTableStmt)this;
-                var y2 = (Stmt<t,e>.CreateTableStmt)_unionEqualityThat;
+                var y2 = (Stmt<t,e>.CreateTableStmt)obj;
                 return x2.item.Equals(y2.item);
               case 3:
                 var x3 = (Stmt<t,e>.CreateViewStmt)this;
-                var y3 = (Stmt<t,e>.CreateViewStmt)_unionEqualityThat;
+                var y3 = (Stmt<t,e>.CreateViewStmt)obj;
                 return x3.item.Equals(y3.item);
               case 4:
                 var x4 = (Stmt<t,e>.DeleteStmt)this;
-                var y4 = (Stmt<t,e>.DeleteStmt)_unionEqualityThat;
+                var y4 = (Stmt<t,e>.DeleteStmt)obj;
                 return x4.item.Equals(y4.item);
               case 5:
                 var x5 = (Stmt<t,e>.DropObjectStmt)this;
-                var y5 = (Stmt<t,e>.DropObjectStmt)_unionEqualityThat;
+                var y5 = (Stmt<t,e>.DropObjectStmt)obj;
                 return x5.item.Equals(y5.item);
               case 6:
                 var x6 = (Stmt<t,e>.InsertStmt)this;
-                var y6 = (Stmt<t,e>.InsertStmt)_unionEqualityThat;
+                var y6 = (Stmt<t,e>.InsertStmt)obj;
                 return x6.item.Equals(y6.item);
               case 7:
                 var x7 = (Stmt<t,e>.SelectStmt)this;
-                var y7 = (Stmt<t,e>.SelectStmt)_unionEqualityThat;
+                var y7 = (Stmt<t,e>.SelectStmt)obj;
                 // Equivalence-relation equality from FSharp.Core, so equality stays reflexive and
                 // consistent with GetHashCode.
                 return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<WithSource<SelectStmtCore<t,e>>>(x7.item, y7.item);
               default:
                 var x8 = (Stmt<t,e>.UpdateStmt)this;
-                var y8 = (Stmt<t,e>.UpdateStmt)_unionEqualityThat;
+                var y8 = (Stmt<t,e>.UpdateStmt)obj;
                 return x8.item.Equals(y8.item);
             }
           }

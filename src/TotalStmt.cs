@@ -60,8 +60,7 @@ namespace Taltevan.SQL.Compiler
 
         public IEnumerable<Stmt<t, e>> CoreStmts()
         {
-            TotalStmt<t, e> o = this;
-            switch (o)
+            switch (this)
             {
                 // In a C# switch the default branch is only taken when no case matches, so
                 // CoreStmt is still matched even though its case comes after default. A vendor
@@ -78,10 +77,9 @@ namespace Taltevan.SQL.Compiler
         /// </summary>
         public IEnumerable<WithSource<SelectStmtCore<t, e>>> SelectStmts()
         {
-            TotalStmt<t, e> s = this;
             return Microsoft.FSharp.Collections.SeqModule.Choose(Microsoft.FSharp.Core.FSharpFunc<Stmt<t, e>, Microsoft.FSharp.Core.FSharpOption<WithSource<SelectStmtCore<t, e>>>>.FromConverter(stmt => (stmt is Stmt<t, e>.SelectStmt select) ?
                                         Microsoft.FSharp.Core.FSharpOption<WithSource<SelectStmtCore<t, e>>>.Some(select.Item)  :
-                                        Microsoft.FSharp.Core.FSharpOption<WithSource<SelectStmtCore<t, e>>>.None), s.CoreStmts());
+                                        Microsoft.FSharp.Core.FSharpOption<WithSource<SelectStmtCore<t, e>>>.None), CoreStmts());
         }
 
 
@@ -94,7 +92,7 @@ namespace Taltevan.SQL.Compiler
                                                    false :
                                                    (this.Tag == obj.Tag) && (this is CoreStmt ?
                                                    ((CoreStmt)this).item.Equals(((CoreStmt)obj).item)  :
-                                                   ((VendorStmt)((TotalStmt<t, e>)this)).item.Equals(((VendorStmt)obj).item)));
+                                                   ((VendorStmt)this).item.Equals(((VendorStmt)obj).item)));
 
 
         /// <summary>
