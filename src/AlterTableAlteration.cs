@@ -180,11 +180,11 @@ namespace Taltevan.SQL.Compiler
                     return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
                         comp, dropDefault._column, ((DropDefault)other)._column);
                 case ChangeType changeType:
-                    return changeType.item.Equals((object)((ChangeType)other).item, comp);
+                    return changeType.item.Equals(((ChangeType)other).item, comp);
                 case ChangeNullability changeNullability:
-                    return changeNullability.item.Equals((object)((ChangeNullability)other).item, comp);
+                    return changeNullability.item.Equals(((ChangeNullability)other).item, comp);
                 case ChangeCollation changeCollation:
-                    return changeCollation.item.Equals((object)((ChangeCollation)other).item, comp);
+                    return changeCollation.item.Equals(((ChangeCollation)other).item, comp);
                 default:
                     return false;
             }

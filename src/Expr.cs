@@ -69,11 +69,11 @@ namespace Taltevan.SQL.Compiler
             switch (Tag)
             {
                 case 1:
-                    return ((BindParameterExpr)this).item.Equals((object)((BindParameterExpr)other).item, comp);
+                    return ((BindParameterExpr)this).item.Equals(((BindParameterExpr)other).item, comp);
                 case 2:
-                    return ((UnaryExpr)this).item.Equals((object)((UnaryExpr)other).item, comp);
+                    return ((UnaryExpr)this).item.Equals(((UnaryExpr)other).item, comp);
                 default:
-                    return ((LiteralExpr)this).item.Equals((object)((LiteralExpr)other).item, comp);
+                    return ((LiteralExpr)this).item.Equals(((LiteralExpr)other).item, comp);
             }
         }
 

@@ -58,22 +58,19 @@ namespace Taltevan.SQL.Compiler
         {
             if (this == null)
             {
-                if ((object) obj != null)
+                if (obj != null)
                     return -1;
                 return 0;
             }
             if (obj == null)
                 return 1;
-            IComparer genericComparer = LanguagePrimitives.GenericComparer;
-            int num1 = this.minArgCount;
-            int num2 = obj.minArgCount;
             // This is a three-way compare of the minimums. For example, (2, _) sorts after (1, _)
             // whatever the maximums are. Only equal minimums go on to compare MaxArgCount.
-            int num3 = num1 >= num2 ? (num1 <= num2 ? 0 : 1) : -1;
-            if (num3 < 0)
-                return num3;
-            if (num3 > 0)
-                return num3;
+            int order = this.minArgCount >= obj.minArgCount ? (this.minArgCount <= obj.minArgCount ? 0 : 1) : -1;
+            if (order < 0)
+                return order;
+            if (order > 0)
+                return order;
             return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, this.maxArgCount, obj.maxArgCount);
         }
 
@@ -97,14 +94,11 @@ namespace Taltevan.SQL.Compiler
             }
             if (obj == null)
                 return 1;
-            IComparer comp1 = comp;
-            int num1 = this.minArgCount;
-            int num2 = functionTermVarArg.minArgCount;
-            int num3 = num1 >= num2 ? (num1 <= num2 ? 0 : 1) : -1;
-            if (num3 < 0)
-                return num3;
-            if (num3 > 0)
-                return num3;
+            int order = this.minArgCount >= functionTermVarArg.minArgCount ? (this.minArgCount <= functionTermVarArg.minArgCount ? 0 : 1) : -1;
+            if (order < 0)
+                return order;
+            if (order > 0)
+                return order;
             return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, this.maxArgCount, functionTermVarArg.maxArgCount);
         }
 
@@ -112,13 +106,12 @@ namespace Taltevan.SQL.Compiler
         {
             if (this == null)
                 return 0;
-            int num = 0;
+            int hash = 0;
             // The maximum is mixed in before the minimum. The hash covers the same two fields that
             // Equals compares, so equal values hash alike.
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.maxArgCount) + ((num << 6) + (num >> 2)));
-            IEqualityComparer comp1 = comp;
-            num = -1640531527 + (this.minArgCount + ((num << 6) + (num >> 2)));
-            return num;
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.maxArgCount) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (this.minArgCount + ((hash << 6) + (hash >> 2)));
+            return hash;
         }
 
         public sealed override int GetHashCode()
@@ -133,7 +126,6 @@ namespace Taltevan.SQL.Compiler
             FunctionTermVarArg functionTermVarArg = obj as FunctionTermVarArg;
             if (functionTermVarArg == null)
                 return false;
-            IEqualityComparer comp1 = comp;
             if (this.minArgCount != functionTermVarArg.minArgCount)
                 return false;
             return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, this.maxArgCount, functionTermVarArg.maxArgCount);

@@ -39,7 +39,7 @@ namespace Taltevan.SQL.Compiler
 
         public bool Equals(FunctionType otherFunc) =>
             LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Name>(otherFunc.FunctionName, name) &&
-            otherFunc.Returns.Equals((object)returns, LanguagePrimitives.GenericEqualityComparer) &&
+            otherFunc.Returns.Equals(returns, LanguagePrimitives.GenericEqualityComparer) &&
             otherFunc.Idempotent == idem &&
             otherFunc.Erased == Erased &&
             (otherFunc.Parameters.Count == parameters.Count &&

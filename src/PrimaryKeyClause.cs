@@ -63,7 +63,7 @@ namespace Taltevan.SQL.Compiler
         /// </summary>
         private int CompareFields(PrimaryKeyClause other, IComparer comp)
         {
-            int order = this.Order.CompareTo((object)other.Order, comp);
+            int order = this.Order.CompareTo(other.Order, comp);
             if (order != 0)
             {
                 return order;
@@ -103,7 +103,7 @@ namespace Taltevan.SQL.Compiler
             {
                 return false;
             }
-            return this.Order.Equals((object)other.Order, comp) && this.AutoIncrement == other.AutoIncrement;
+            return this.Order.Equals(other.Order, comp) && this.AutoIncrement == other.AutoIncrement;
         }
 
         public bool Equals(PrimaryKeyClause obj)

@@ -96,15 +96,15 @@ namespace Taltevan.SQL.Compiler
             switch (Tag)
             {
                 case 1:
-                    return ((SchemaView)this).item.Equals((object)((SchemaView)other).item, comp);
+                    return ((SchemaView)this).item.Equals(((SchemaView)other).item, comp);
                 case 2:
-                    return ((SchemaIndex)this).item.Equals((object)((SchemaIndex)other).item, comp);
+                    return ((SchemaIndex)this).item.Equals(((SchemaIndex)other).item, comp);
                 case 3:
-                    return ((SchemaConstraint)this).item.Equals((object)((SchemaConstraint)other).item, comp);
+                    return ((SchemaConstraint)this).item.Equals(((SchemaConstraint)other).item, comp);
                 // Tag 0 lands here. Tags are only ever 0 to 3, set by the internal case
                 // constructors.
                 default:
-                    return ((SchemaTable)this).item.Equals((object)((SchemaTable)other).item, comp);
+                    return ((SchemaTable)this).item.Equals(((SchemaTable)other).item, comp);
             }
         }
 
@@ -244,7 +244,7 @@ namespace Taltevan.SQL.Compiler
         {
             // A null argument sorts before any instance.
             if (other == null) return 1;
-            var result = TableName.CompareTo((object)other.TableName, comp);
+            var result = TableName.CompareTo(other.TableName, comp);
             if (result != 0) return result;
             result = LanguagePrimitives.GenericComparisonWithComparer(comp, IndexName, other.IndexName);
             if (result != 0) return result;
@@ -273,7 +273,7 @@ namespace Taltevan.SQL.Compiler
         {
             var other = obj as SchemaIndex;
             if (other == null) return false;
-            return TableName.Equals((object)other.TableName, comp)
+            return TableName.Equals(other.TableName, comp)
                 && LanguagePrimitives.GenericEqualityWithComparer(comp, IndexName, other.IndexName)
                 && LanguagePrimitives.GenericEqualityWithComparer(comp, Columns, other.Columns);
         }

@@ -19,7 +19,7 @@ namespace Taltevan.SQL.Compiler
                         /// The field index gives this field's position in F# reflection and
                         /// printing. Operator is first, Operand second.
                         /// </summary>
-                        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)0)]
+                        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
             public Taltevan.SQL.Compiler.UnaryOperator Operator
             {
                 get
@@ -28,7 +28,7 @@ namespace Taltevan.SQL.Compiler
                 }
             }
 
-                        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)1)]
+                        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
             public Taltevan.SQL.Compiler.Expr<t, e> Operand
             {
                 get
@@ -76,7 +76,7 @@ namespace Taltevan.SQL.Compiler
 
         public bool Equals(object obj, System.Collections.IEqualityComparer comp)
                 {
-            switch(((object)this))
+            switch(this)
             {
                 case null:
                 {
@@ -95,7 +95,7 @@ namespace Taltevan.SQL.Compiler
                         {
                             // The operator is compared first, so the operand tree is walked only
                             // when the operators match.
-                            return ((this._operator.Equals((object)other._operator, comp))? Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Taltevan.SQL.Compiler.Expr<t, e>>(comp, this._operand, other._operand): false);
+                            return ((this._operator.Equals(other._operator, comp))? Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Taltevan.SQL.Compiler.Expr<t, e>>(comp, this._operand, other._operand): false);
 
                         }
                     }
@@ -105,7 +105,7 @@ namespace Taltevan.SQL.Compiler
 
         public bool Equals(Taltevan.SQL.Compiler.UnaryExpr<t, e> obj)
                 {
-            switch(((object)this))
+            switch(this)
             {
                 case null:
                 {
