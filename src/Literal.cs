@@ -209,9 +209,9 @@ namespace Taltevan.SQL.Compiler
             {
                 if (obj != null)
                 {
-                    int num = _tag;
-                    int num2 = obj._tag;
-                    if (num == num2)
+                    int thisTag = _tag;
+                    int otherTag = obj._tag;
+                    if (thisTag == otherTag)
                     {
                         // The casts below rely on each tag belonging to exactly one nested class.
                         // If a case passed the wrong tag to the base constructor, these casts
@@ -227,13 +227,13 @@ namespace Taltevan.SQL.Compiler
                                     bool item = booleanLiteral.item;
                                     bool item2 = booleanLiteral2.item;
                                     // false orders before true.
-                                    int num3 = item ? 1 : 0;
-                                    int num4 = item2 ? 1 : 0;
-                                    if (num3 < num4)
+                                    int thisValue = item ? 1 : 0;
+                                    int otherValue = item2 ? 1 : 0;
+                                    if (thisValue < otherValue)
                                     {
                                         return -1;
                                     }
-                                    return (num3 > num4) ? 1 : 0;
+                                    return (thisValue > otherValue) ? 1 : 0;
                                 }
                             case 2:
                                 {
@@ -258,12 +258,9 @@ namespace Taltevan.SQL.Compiler
                                 {
                                     Literal.NumericLiteral numericLiteral = (Literal.NumericLiteral)this;
                                     Literal.NumericLiteral numericLiteral2 = (Literal.NumericLiteral)obj;
-                                    IComparer genericComparer3 = LanguagePrimitives.GenericComparer;
-                                    Taltevan.SQL.Compiler.NumericLiteral item3 = numericLiteral.item;
-                                    Taltevan.SQL.Compiler.NumericLiteral item4 = numericLiteral2.item;
                                     // Ordering of numeric payloads is left entirely to
                                     // NumericLiteral.CompareTo, called with the generic comparer.
-                                    return item3.CompareTo(item4, genericComparer3);
+                                    return numericLiteral.item.CompareTo(numericLiteral2.item, LanguagePrimitives.GenericComparer);
                                 }
                             case 5:
                                 {
@@ -292,7 +289,7 @@ namespace Taltevan.SQL.Compiler
                     // DateTimeOffsetLiteral last. Tags lie in 0–6, so the difference stays within
                     // -6..6 and cannot overflow. For example, a StringLiteral (2) against a
                     // NumericLiteral (4) returns -2, so callers must test only the sign.
-                    return num - num2;
+                    return thisTag - otherTag;
                 }
                 // Any literal sorts after null.
                 return 1;
@@ -321,11 +318,11 @@ namespace Taltevan.SQL.Compiler
             Literal obj2 = (Literal)obj;
             if (this != null)
             {
-                if ((Literal)obj != null)
+                if (obj2 != null)
                 {
-                    int num = _tag;
-                    int num2 = obj2._tag;
-                    if (num == num2)
+                    int thisTag = _tag;
+                    int otherTag = obj2._tag;
+                    if (thisTag == otherTag)
                     {
                         switch (Tag)
                         {
@@ -337,13 +334,13 @@ namespace Taltevan.SQL.Compiler
                                     Literal.BooleanLiteral booleanLiteral2 = (Literal.BooleanLiteral)obj2;
                                     bool item = booleanLiteral.item;
                                     bool item2 = booleanLiteral2.item;
-                                    int num3 = item ? 1 : 0;
-                                    int num4 = item2 ? 1 : 0;
-                                    if (num3 < num4)
+                                    int thisValue = item ? 1 : 0;
+                                    int otherValue = item2 ? 1 : 0;
+                                    if (thisValue < otherValue)
                                     {
                                         return -1;
                                     }
-                                    return (num3 > num4) ? 1 : 0;
+                                    return (thisValue > otherValue) ? 1 : 0;
                                 }
                             case 2:
                                 {
@@ -363,10 +360,7 @@ namespace Taltevan.SQL.Compiler
                                 {
                                     Literal.NumericLiteral numericLiteral = (Literal.NumericLiteral)this;
                                     Literal.NumericLiteral numericLiteral2 = (Literal.NumericLiteral)obj2;
-                                    IComparer iComparer3 = comp;
-                                    Taltevan.SQL.Compiler.NumericLiteral item3 = numericLiteral.item;
-                                    Taltevan.SQL.Compiler.NumericLiteral item4 = numericLiteral2.item;
-                                    return item3.CompareTo(item4, iComparer3);
+                                    return numericLiteral.item.CompareTo(numericLiteral2.item, comp);
                                 }
                             case 5:
                                 {
@@ -387,11 +381,11 @@ namespace Taltevan.SQL.Compiler
                         }
                         return 0;
                     }
-                    return num - num2;
+                    return thisTag - otherTag;
                 }
                 return 1;
             }
-            if ((Literal)obj != null)
+            if (obj2 != null)
             {
                 return -1;
             }
@@ -408,7 +402,7 @@ namespace Taltevan.SQL.Compiler
             {
                 return 0;
             }
-            int num = 0;
+            int hash = 0;
             switch (Tag)
             {
                 // NullLiteral has no payload. It leaves the switch and hashes to its tag, 0.
@@ -419,62 +413,59 @@ namespace Taltevan.SQL.Compiler
                         Literal.BooleanLiteral booleanLiteral = (Literal.BooleanLiteral)this;
                         // Each case seeds with its own tag, so equal payload hashes from different
                         // kinds end up at different results.
-                        num = 1;
-                        int num2 = -1640531527;
-                        int num3 = booleanLiteral.item ? 1 : 0;
+                        hash = 1;
                         // The case number is folded into the payload hash: shift the running value
                         // left by 6, add it shifted right by 2, add the payload hash, then add the
                         // fixed constant. For true the seed is 1, so (1 << 6) + (1 >> 2) = 64,
                         // plus 1 gives 65, and the result is -1640531527 + 65 = -1640531462. False
                         // gives -1640531463.
-                        num = num2 + ((num3 + ((num << 6) + (num >> 2))));
-                        return num;
+                        hash = -1640531527 + ((booleanLiteral.item ? 1 : 0) + ((hash << 6) + (hash >> 2)));
+                        return hash;
                     }
                 case 2:
                     {
                         Literal.StringLiteral stringLiteral = (Literal.StringLiteral)this;
-                        num = 2;
-                        int num4 = -1640531527;
+                        hash = 2;
                         string text = stringLiteral.item;
                         // A null string hashes as 0. This matches string.Equals, which treats two
                         // nulls as equal.
-                        int num5 = ((text != null) ? text.GetHashCode() : 0);
+                        int textHash = ((text != null) ? text.GetHashCode() : 0);
                         // For strings the seed is 2, which adds (2 << 6) + (2 >> 2) = 128 to the
                         // string's hash. In the default unchecked context these sums wrap on
                         // overflow instead of throwing.
-                        num = num4 + ((num5 + ((num << 6) + (num >> 2))));
-                        return num;
+                        hash = -1640531527 + ((textHash + ((hash << 6) + (hash >> 2))));
+                        return hash;
                     }
                 case 3:
                     {
                         Literal.BlobLiteral blobLiteral = (Literal.BlobLiteral)this;
-                        num = 3;
-                        num = -1640531527 + ((LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<byte[]>(comp, blobLiteral.item) + ((num << 6) + (num >> 2))));
-                        return num;
+                        hash = 3;
+                        hash = -1640531527 + ((LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<byte[]>(comp, blobLiteral.item) + ((hash << 6) + (hash >> 2))));
+                        return hash;
                     }
                 case 4:
                     {
                         Literal.NumericLiteral numericLiteral = (Literal.NumericLiteral)this;
-                        num = 4;
-                        num = -1640531527 + ((numericLiteral.item.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-                        return num;
+                        hash = 4;
+                        hash = -1640531527 + ((numericLiteral.item.GetHashCode(comp) + ((hash << 6) + (hash >> 2))));
+                        return hash;
                     }
                 case 5:
                     {
                         Literal.DateTimeLiteral dateTimeLiteral = (Literal.DateTimeLiteral)this;
-                        num = 5;
-                        num = -1640531527 + ((LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<DateTime>(comp, dateTimeLiteral.item) + ((num << 6) + (num >> 2))));
-                        return num;
+                        hash = 5;
+                        hash = -1640531527 + ((LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<DateTime>(comp, dateTimeLiteral.item) + ((hash << 6) + (hash >> 2))));
+                        return hash;
                     }
                 case 6:
                     {
                         Literal.DateTimeOffsetLiteral dateTimeOffsetLiteral = (Literal.DateTimeOffsetLiteral)this;
-                        num = 6;
+                        hash = 6;
                         // DateTimeOffset hashes by its UTC instant. That keeps it consistent with
                         // the equality below, where the same instant under different offsets is
                         // equal.
-                        num = -1640531527 + ((LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<DateTimeOffset>(comp, dateTimeOffsetLiteral.item) + ((num << 6) + (num >> 2))));
-                        return num;
+                        hash = -1640531527 + ((LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<DateTimeOffset>(comp, dateTimeOffsetLiteral.item) + ((hash << 6) + (hash >> 2))));
+                        return hash;
                     }
                 // A tag outside 0–6 hashes to the tag itself.
                 default:
@@ -501,15 +492,14 @@ namespace Taltevan.SQL.Compiler
         {
             if (this == null)
             {
-                return (!(obj != null)) ? true : false;
+                return obj == null;
             }
-            Literal literal = obj as Literal;
-            if (literal != null)
+            Literal obj2 = obj as Literal;
+            if (obj2 != null)
             {
-                Literal obj2 = literal;
-                int num = _tag;
-                int num2 = obj2._tag;
-                if (num == num2)
+                int thisTag = _tag;
+                int otherTag = obj2._tag;
+                if (thisTag == otherTag)
                 {
                     switch (Tag)
                     {
@@ -541,10 +531,7 @@ namespace Taltevan.SQL.Compiler
                             {
                                 Literal.NumericLiteral numericLiteral = (Literal.NumericLiteral)this;
                                 Literal.NumericLiteral numericLiteral2 = (Literal.NumericLiteral)obj2;
-                                IEqualityComparer equalityComparer3 = comp;
-                                Taltevan.SQL.Compiler.NumericLiteral item = numericLiteral.item;
-                                Taltevan.SQL.Compiler.NumericLiteral item2 = numericLiteral2.item;
-                                return item.Equals(item2, equalityComparer3);
+                                return numericLiteral.item.Equals(numericLiteral2.item, comp);
                             }
                         case 5:
                             {
@@ -578,13 +565,13 @@ namespace Taltevan.SQL.Compiler
         {
             if (this == null)
             {
-                return (!(obj != null)) ? true : false;
+                return obj == null;
             }
             if (obj != null)
             {
-                int num = _tag;
-                int num2 = obj._tag;
-                if (num == num2)
+                int thisTag = _tag;
+                int otherTag = obj._tag;
+                if (thisTag == otherTag)
                 {
                     switch (Tag)
                     {
@@ -612,12 +599,10 @@ namespace Taltevan.SQL.Compiler
                             {
                                 Literal.NumericLiteral numericLiteral = (Literal.NumericLiteral)this;
                                 Literal.NumericLiteral numericLiteral2 = (Literal.NumericLiteral)obj;
-                                Taltevan.SQL.Compiler.NumericLiteral item = numericLiteral.item;
-                                Taltevan.SQL.Compiler.NumericLiteral item2 = numericLiteral2.item;
                                 // Numeric equality is NumericLiteral's own. This overload calls
                                 // its single-argument Equals, while the comparer overload calls
-                                // Equals(item2, comp).
-                                return item.Equals(item2);
+                                // Equals(other, comp).
+                                return numericLiteral.item.Equals(numericLiteral2.item);
                             }
                         case 5:
                             {

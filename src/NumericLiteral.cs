@@ -51,12 +51,7 @@ namespace Taltevan.SQL.Compiler {
         public int Tag {
             [global::System.Diagnostics.DebuggerNonUserCode]
             get {
-                int num;
-                if (this is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral)
-                    num = 1;
-                else
-                    num = 0;
-                return num;
+                return this is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0;
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName]
@@ -81,11 +76,11 @@ namespace Taltevan.SQL.Compiler {
                     return -1;
             if (obj == null)
                 return 1;
-            int num;
-            int num2;
+            int thisTag = this.Tag;
+            int otherTag = obj.Tag;
             // When the cases differ, the tag difference is the result. For example, IntegerLiteral
             // 100 against FloatLiteral 0.5 gives 0 - 1 = -1.
-            if ((num = (this is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0)) == (num2 = (obj is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0))) {
+            if (thisTag == otherTag) {
                 if (this is global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) {
                     global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral1 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) this;
                     global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) obj;
@@ -100,7 +95,6 @@ namespace Taltevan.SQL.Compiler {
                 } else {
                     global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral1 = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) this;
                     global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) obj;
-                    global::System.Collections.IComparer genericComparer = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                     double num5 = floatLiteral1.item;
                     double num6 = floatLiteral2.item;
                     if (num5 < num6)
@@ -112,10 +106,10 @@ namespace Taltevan.SQL.Compiler {
                     if (num5 == num6)
                         return 0;
                     else
-                        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(genericComparer, num5, num6);
+                        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, num5, num6);
                 }
             } else
-                return num - num2;
+                return thisTag - otherTag;
         }
 
         /// <summary>
@@ -139,9 +133,9 @@ namespace Taltevan.SQL.Compiler {
                     return -1;
             if (numericLiteral == null)
                 return 1;
-            int num;
-            int num2;
-            if ((num = (this is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0)) == (num2 = (numericLiteral is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0))) {
+            int thisTag = this.Tag;
+            int otherTag = numericLiteral.Tag;
+            if (thisTag == otherTag) {
                 if (this is global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) {
                     global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral1 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) this;
                     global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) numericLiteral;
@@ -156,7 +150,6 @@ namespace Taltevan.SQL.Compiler {
                 } else {
                     global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral1 = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) this;
                     global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) numericLiteral;
-                    global::System.Collections.IComparer comparer = comp;
                     double num5 = floatLiteral1.item;
                     double num6 = floatLiteral2.item;
                     if (num5 < num6)
@@ -166,10 +159,10 @@ namespace Taltevan.SQL.Compiler {
                     if (num5 == num6)
                         return 0;
                     else
-                        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comparer, num5, num6);
+                        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, num5, num6);
                 }
             } else
-                return num - num2;
+                return thisTag - otherTag;
         }
 
         /// <summary>
@@ -178,45 +171,27 @@ namespace Taltevan.SQL.Compiler {
         /// </summary>
         public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
             if (this != null) {
-                int num1 = 0;
+                int hash = 0;
                 if (this is global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) {
                     global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) this;
-                    num1 = 0;
-                    int num2 = -1640531527;
-                    ulong num3 = integerLiteral.item;
-                    ulong num4 = num3;
+                    hash = 0;
+                    ulong value = integerLiteral.item;
                     // The ulong is folded by xoring its low and high 32-bit halves, so values
                     // whose two halves match hash alike. For example, 0 and 4294967297 (2^32 + 1)
                     // both fold to 0.
-                    int num5 = (int) num4;
-                    int num6 = (int) (num4 >> 32);
-                    int num7 = num5 ^ num6;
-                    int num8 = num1 << 6;
-                    int num9 = num1 >> 2;
-                    int num10 = num8 + num9;
-                    int num11 = num7 + num10;
                     // For IntegerLiteral 5 the fold gives 5 and the tag term (0 << 6) + (0 >> 2)
                     // is 0. The hash is therefore -1640531527 + 5 = -1640531522.
-                    int num12 = num2 + num11;
-                    num1 = num12;
-                    return num1;
+                    hash = -1640531527 + ((((int) value) ^ ((int) (value >> 32))) + ((hash << 6) + (hash >> 2)));
+                    return hash;
                 } else {
                     global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) this;
-                    num1 = 1;
-                    int num2 = -1640531527;
-                    double num3 = floatLiteral.item;
+                    hash = 1;
                     // The double is hashed through comp, so the result can vary with the comparer
                     // passed in.
-                    int num4 = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, num3);
                     // With tag 1 the tag term is (1 << 6) + (1 >> 2) = 64 + 0 = 64. It is added to
                     // the double's hash before the fixed constant.
-                    int num5 = num1 << 6;
-                    int num6 = num1 >> 2;
-                    int num7 = num5 + num6;
-                    int num8 = num4 + num7;
-                    int num9 = num2 + num8;
-                    num1 = num9;
-                    return num1;
+                    hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, floatLiteral.item) + ((hash << 6) + (hash >> 2)));
+                    return hash;
                 }
             } else
                 return 0;
@@ -235,17 +210,14 @@ namespace Taltevan.SQL.Compiler {
             if (this != null) {
                 global::Taltevan.SQL.Compiler.NumericLiteral numericLiteral = obj as global::Taltevan.SQL.Compiler.NumericLiteral;
                 if (numericLiteral != null) {
-                    global::Taltevan.SQL.Compiler.NumericLiteral numericLiteral1 = numericLiteral;
-                    int num;
-                    int num2;
-                    if ((num = (this is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0)) == (num2 = (numericLiteral1 is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0))) {
+                    if (this.Tag == numericLiteral.Tag) {
                         if (this is global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) {
                             global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral1 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) this;
-                            global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) numericLiteral1;
+                            global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) numericLiteral;
                             return integerLiteral1.item == integerLiteral2.item;
                         } else {
                             global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral1 = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) this;
-                            global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) numericLiteral1;
+                            global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral floatLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral) numericLiteral;
                             // == makes NaN unequal to itself on this path, unlike
                             // Equals(NumericLiteral). It also makes 0.0 equal to -0.0.
                             return floatLiteral1.item == floatLiteral2.item;
@@ -262,9 +234,7 @@ namespace Taltevan.SQL.Compiler {
             if (this != null) {
                 if (obj == null)
                     return false;
-                int num;
-                int num2;
-                if ((num = (this is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0)) == (num2 = (obj is global::Taltevan.SQL.Compiler.NumericLiteral.FloatLiteral ? 1 : 0))) {
+                if (this.Tag == obj.Tag) {
                     if (this is global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) {
                         global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral1 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) this;
                         global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral integerLiteral2 = (global::Taltevan.SQL.Compiler.NumericLiteral.IntegerLiteral) obj;
@@ -276,8 +246,7 @@ namespace Taltevan.SQL.Compiler {
                         double num4 = floatLiteral2.item;
                         // x != x holds only for NaN, so two NaN literals count as equal here. Any
                         // other pair is compared with ==.
-                        bool flag = num3 != num3 && num4 != num4;
-                        if (flag)
+                        if (num3 != num3 && num4 != num4)
                             return true;
                         else
                             return num3 == num4;

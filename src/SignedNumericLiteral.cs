@@ -53,18 +53,17 @@ namespace Taltevan.SQL.Compiler {
                     return -1;
             if (obj == null)
                 return 1;
-            int num1 = this.sign;
-            int num2 = obj.sign;
-            int num3;
-            if (num1 < num2)
-                num3 = -1;
+            int thisSign = this.sign;
+            int otherSign = obj.sign;
+            int order;
+            if (thisSign < otherSign)
+                order = -1;
             else
-                num3 = num1 > num2 ? 1 : 0;
-            int num4 = num3;
-            if (num4 == 0)
+                order = thisSign > otherSign ? 1 : 0;
+            if (order == 0)
                 return this.value.CompareTo(obj.value, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
             else
-                return num4;
+                return order;
         }
 
         public int CompareTo(object obj) {
@@ -81,18 +80,17 @@ namespace Taltevan.SQL.Compiler {
                     return -1;
             if (signedNumericLiteral == null)
                 return 1;
-            int num1 = this.sign;
-            int num2 = signedNumericLiteral.sign;
-            int num3;
-            if (num1 < num2)
-                num3 = -1;
+            int thisSign = this.sign;
+            int otherSign = signedNumericLiteral.sign;
+            int order;
+            if (thisSign < otherSign)
+                order = -1;
             else
-                num3 = num1 > num2 ? 1 : 0;
-            int num4 = num3;
-            if (num4 == 0)
+                order = thisSign > otherSign ? 1 : 0;
+            if (order == 0)
                 return this.value.CompareTo(signedNumericLiteral.value, comp);
             else
-                return num4;
+                return order;
         }
 
         /// <summary>
@@ -103,26 +101,10 @@ namespace Taltevan.SQL.Compiler {
         /// </summary>
         public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
             if (this != null) {
-                int num1 = 0;
-                int num2 = num1;
-                global::Taltevan.SQL.Compiler.NumericLiteral numericLiteral = this.value;
-                int num3 = numericLiteral.GetHashCode(comp);
-                int num4 = num2 << 6;
-                int num5 = num2 >> 2;
-                int num6 = num4 + num5;
-                int num7 = num3 + num6;
-                int num8 = -1640531527;
-                int num9 = num7 + num8;
-                num1 = num9;
-                int num10 = this.sign;
-                int num11 = num1 << 6;
-                int num12 = num1 >> 2;
-                int num13 = num11 + num12;
-                int num14 = num10 + num13;
-                int num15 = -1640531527;
-                int num16 = num14 + num15;
-                num1 = num16;
-                return num1;
+                int hash = 0;
+                hash = -1640531527 + (this.value.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (this.sign + ((hash << 6) + (hash >> 2)));
+                return hash;
             } else
                 return 0;
         }
@@ -140,9 +122,7 @@ namespace Taltevan.SQL.Compiler {
                 global::Taltevan.SQL.Compiler.SignedNumericLiteral signedNumericLiteral = obj as global::Taltevan.SQL.Compiler.SignedNumericLiteral;
                 if (signedNumericLiteral != null) {
                     if (this.sign == signedNumericLiteral.sign) {
-                        global::Taltevan.SQL.Compiler.NumericLiteral value1 = this.value;
-                        global::Taltevan.SQL.Compiler.NumericLiteral value2 = signedNumericLiteral.value;
-                        return value1.Equals(value2, comp);
+                        return this.value.Equals(signedNumericLiteral.value, comp);
                     } else
                         return false;
                 } else
