@@ -6,7 +6,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Taltevan.SQL.Compiler;
 
-// A caller of the library: builds a small tree with its types and prints what each job gives.
+// A caller of the library: builds a small tree with its types and prints what each part gives.
 static WithSource<T> Src<T>(T value) => new WithSource<T>(new Position("example.sql", 0, 1, 1), value);
 static CompoundTerm<string, string> Term(string info) => new CompoundTerm<string, string>(info);
 static FSharpFunc<string, FSharpFunc<string, string>> Op(string name) =>
