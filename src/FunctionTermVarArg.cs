@@ -66,7 +66,9 @@ namespace Taltevan.SQL.Compiler
                 return 1;
             // This is a three-way compare of the minimums. For example, (2, _) sorts after (1, _)
             // whatever the maximums are. Only equal minimums go on to compare MaxArgCount.
-            int order = this.minArgCount >= obj.minArgCount ? (this.minArgCount <= obj.minArgCount ? 0 : 1) : -1;
+            int thisMin = this.minArgCount;
+            int otherMin = obj.minArgCount;
+            int order = thisMin >= otherMin ? (thisMin <= otherMin ? 0 : 1) : -1;
             if (order < 0)
                 return order;
             if (order > 0)
@@ -94,7 +96,9 @@ namespace Taltevan.SQL.Compiler
             }
             if (obj == null)
                 return 1;
-            int order = this.minArgCount >= functionTermVarArg.minArgCount ? (this.minArgCount <= functionTermVarArg.minArgCount ? 0 : 1) : -1;
+            int thisMin = this.minArgCount;
+            int otherMin = functionTermVarArg.minArgCount;
+            int order = thisMin >= otherMin ? (thisMin <= otherMin ? 0 : 1) : -1;
             if (order < 0)
                 return order;
             if (order > 0)
